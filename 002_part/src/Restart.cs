@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Restart : MonoBehaviour {
+
+	public void BackInMenu(){
+		Application.LoadLevel("Menu");
+	}
+}
