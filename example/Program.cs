@@ -28,7 +28,7 @@ public static class Program {
 		Console.WriteLine(tutor == null ? "tutorial removed" : "tutorial shown");
 	}
 
-	static string TextOf(Transform item, int child){
+	public static string TextOf(Transform item, int child){
 		return ((Text)item.GetChild(child).GetComponent(typeof(Text))).text;
 	}
 
@@ -40,7 +40,6 @@ public static class Program {
 	static void FinishScreen(){
 		Console.WriteLine("Finish screen");
 		Application.LoadLevel("Level_1");
-		//as the race leaves it
 		Score score = (Score)Scenes.Gui().GetComponent(typeof(Score));
 		score.curScore = 1234;
 		string[] tricks = { "Backflip", "Superman", "Cliffhanger", "Heel clicker" };
@@ -56,8 +55,7 @@ public static class Program {
 			Frame(finish, counter);
 		} while(TextOf(finish.substrate, 4) != total);
 
-		Transform offers = finish.secondPart.transform;
-		Console.WriteLine(finish.title.text + "; offers shown: " + offers.GetChild(0).gameObject.active + ", " + offers.GetChild(1).gameObject.active);
+		Console.WriteLine(finish.title.text + "; offer 0 shown: " + finish.secondPart.transform.GetChild(0).gameObject.active);
 		for(int i = 0; i < finish.rootList.childCount; i++){
 			Transform row = finish.rootList.GetChild(i);
 			if(row != null) Console.WriteLine("  " + TextOf(row, 1) + ": score " + TextOf(row, 3) + ", cash " + TextOf(row, 5));
@@ -71,7 +69,7 @@ public static class Program {
 		Console.WriteLine("After the ad: total " + TextOf(finish.substrate, 4) + ", player cash " + PlayerPrefs.GetInt("Cash"));
 	}
 
-	// Returns the panels in the order that they showed.
+	// Returns the panels in the order shown.
 	public static List<int> FirstRide(ControllerStates cont, Tutor tutor){
 		List<int> shown = new List<int>();
 		for(int frame = 0; frame < 2000 && Application.loadedLevelName == "Tutorial"; frame++){

@@ -1,5 +1,5 @@
-// A plain stand-in of the Unity engine, not Unity itself: only what the game's scripts call and what a
-// host needs to put a scene together, so that they build and run outside the engine.
+// A plain stand-in of the Unity engine: only what the game's scripts call and what a host needs to
+// put a scene together.
 using System;
 using System.Collections.Generic;
 
@@ -10,7 +10,7 @@ namespace UnityEngine {
 
 		internal virtual bool Alive(){ return !destroyed; }
 
-		// Unity drops the object after the frame; until then it only compares equal to null.
+		// Unity drops it after the frame.
 		public static void Destroy(Object obj){ obj.destroyed = true; }
 
 		// As Unity's: a destroyed object equals null.
@@ -30,7 +30,7 @@ namespace UnityEngine {
 
 		public string tag;
 		public bool active = true;
-		// Always a RectTransform, so that the UI fields typed RectTransform take it.
+		// Always a RectTransform, as the UI fields want.
 		public Transform transform;
 
 		public GameObject(){
@@ -103,7 +103,6 @@ namespace UnityEngine {
 		public static Color green { get { return new Color { g = 1, a = 1 }; } }
 	}
 
-	// Kept in memory for the run.
 	public static class PlayerPrefs {
 		private static Dictionary<string, int> ints = new Dictionary<string, int>();
 
@@ -113,7 +112,7 @@ namespace UnityEngine {
 		public static void DeleteAll(){ ints.Clear(); }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Ended }
 
 	public struct Touch {
 		public TouchPhase phase;
