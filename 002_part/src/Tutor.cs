@@ -39,6 +39,8 @@ public class Tutor : MonoBehaviour {
 			cont.R.gameObject.SetActive(false);
 			cont.L.gameObject.SetActive(false);
 		}else{
+			// Destroy waits for the frame's end; Update must not run without cont.
+			enabled = false;
 			Destroy(gameObject);
 		}
 
@@ -106,8 +108,6 @@ public class Tutor : MonoBehaviour {
 				cont.tr.trick = 0;
 				break;
 			case 2:
-				cont.R.gameObject.SetActive(true);
-				cont.L.gameObject.SetActive(true);
 				// Once trick position 7 is reached with the prompt showing, the panel is hidden
 				// and controls locked; until then every trick attempt is reset.
 				if(cont.jPositionTrick == 7 && cont.ScreenShots == f){
@@ -115,7 +115,9 @@ public class Tutor : MonoBehaviour {
 					cont.ScreenShots = false;
 					cont.R.gameObject.SetActive(false);
 					cont.L.gameObject.SetActive(false);
-				}else{
+				}else if(cont.ScreenShots == f){
+					cont.R.gameObject.SetActive(true);
+					cont.L.gameObject.SetActive(true);
 					cont.num_trick = 0;
 					cont.jPositionTrick = 0;
 					cont.tr.trick = 0;
