@@ -91,8 +91,6 @@ public class Tutor : MonoBehaviour {
 		12 - траектория
 	*/
 	public void Update(){
-		// Compared with cont.ScreenShots below, so it is just true.
-		bool f = true;
 		switch( curRect ){
 			case 0:
 				if(cont.currentFrame > 365){
@@ -110,12 +108,12 @@ public class Tutor : MonoBehaviour {
 			case 2:
 				// Once trick position 7 is reached with the prompt showing, the panel is hidden
 				// and controls locked; until then every trick attempt is reset.
-				if(cont.jPositionTrick == 7 && cont.ScreenShots == f){
+				if(cont.jPositionTrick == 7 && cont.ScreenShots){
 					rectTutor[curRect].SetActive(false);
 					cont.ScreenShots = false;
 					cont.R.gameObject.SetActive(false);
 					cont.L.gameObject.SetActive(false);
-				}else if(cont.ScreenShots == f){
+				}else if(cont.ScreenShots){
 					cont.R.gameObject.SetActive(true);
 					cont.L.gameObject.SetActive(true);
 					cont.num_trick = 0;
