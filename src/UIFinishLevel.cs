@@ -119,8 +119,7 @@ public class UIFinishLevel : MonoBehaviour {
 		}
 
 		//смена названия
-		Text textForTitle = ((Text)curItem.GetChild(1).GetComponent(typeof(Text)));
-		textForTitle.text = title;
+		((Text)curItem.GetChild(1).GetComponent(typeof(Text))).text = title;
 
 		//очки
 		((Text)rootList.GetChild(num).GetChild(3).GetComponent(typeof(Text))).text = "" + score;
@@ -142,9 +141,7 @@ public class UIFinishLevel : MonoBehaviour {
 			// the doubled total stays shown.
 			Player.buyItemByCash(-allCash);
 
-			CounterNum c = (CounterNum)substrate.GetChild(4).GetComponent(typeof(CounterNum));
-
-			c.enabled = false;
+			((CounterNum)substrate.GetChild(4).GetComponent(typeof(CounterNum))).enabled = false;
 			((Text)substrate.GetChild(4).GetComponent(typeof(Text))).text = "+" + (allCash*2);
 			substrate.GetChild(6).gameObject.SetActive(false);
 			ads.stateAd = false;
