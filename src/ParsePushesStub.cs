@@ -6,7 +6,6 @@ using System.Collections.Generic;
 /// </summary>
 public static class ParsePushesStub
 {
-    private static System.Action<string, Dictionary<string, object>> pt;
 	/// <summary>
 	/// Handle Parse push notifications here
 	/// </summary>
